@@ -45,6 +45,16 @@ namespace Java.Lang
                 peers.Add (new WeakReference<Object> (this));
         }
 
+        /// <summary>
+        /// Creates the Java object of this wrapper, calling the constructor of the given signature.
+        /// </summary>
+        internal unsafe void CreateInstance (IntPtr jclass, string jniCtorSignature, JValue* args)
+        {
+            IntPtr ctor = JNIEnv.GetMethodID (jclass, "<init>", jniCtorSignature);
+            SetHandle (JNIEnv.StartCreateInstance (jclass, ctor), JniHandleOwnership.TransferLocalRef);
+            JNIEnv.FinishCreateInstance (Handle, jclass, ctor, args);
+        }
+
         public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : Object
         {
             return GetObject<T> (handle, transfer);
@@ -81,7 +91,6 @@ namespace Java.Lang
     public sealed class Double : Object
     {
         static IntPtr java_class_handle;
-        static IntPtr id_ctor_D;
 
         public Double (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
         {
@@ -89,15 +98,8 @@ namespace Java.Lang
 
         public unsafe Double (double value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            IntPtr class_ref = JNIEnv.FindClass ("java/lang/Double", ref java_class_handle);
-            if (id_ctor_D == IntPtr.Zero)
-                id_ctor_D = JNIEnv.GetMethodID (class_ref, "<init>", "(D)V");
-            JValue* __args = stackalloc JValue [1];
-            __args [0] = new JValue (value);
-            SetHandle (
-                JNIEnv.StartCreateInstance (class_ref, id_ctor_D),
-                JniHandleOwnership.TransferLocalRef);
-            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_D, __args);
+            var arg = new JValue (value);
+            CreateInstance (JNIEnv.FindClass ("java/lang/Double", ref java_class_handle), "(D)V", &arg);
         }
     }
 }

@@ -9,7 +9,6 @@ namespace Org.Json
     public class JSONObject : global::Java.Lang.Object
     {
         static IntPtr java_class_handle;
-        static IntPtr id_ctor_Ljava_lang_String_;
 
         public JSONObject (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
         {
@@ -20,17 +19,10 @@ namespace Org.Json
         /// </summary>
         public unsafe JSONObject (string json) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            IntPtr class_ref = JNIEnv.FindClass ("org/json/JSONObject", ref java_class_handle);
-            if (id_ctor_Ljava_lang_String_ == IntPtr.Zero)
-                id_ctor_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;)V");
             IntPtr native_json = JNIEnv.NewString (json);
             try {
-                JValue* __args = stackalloc JValue [1];
-                __args [0] = new JValue (native_json);
-                SetHandle (
-                    JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_),
-                    JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_, __args);
+                var arg = new JValue (native_json);
+                CreateInstance (JNIEnv.FindClass ("org/json/JSONObject", ref java_class_handle), "(Ljava/lang/String;)V", &arg);
             } finally {
                 JNIEnv.DeleteLocalRef (native_json);
             }

@@ -133,14 +133,20 @@ namespace Android.Runtime
             return Encoding.UTF8.GetBytes (value + "\0");
         }
 
-        public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle)
+        static IntPtr FindClass (string classname)
         {
-            if (cachedJniClassHandle != IntPtr.Zero)
-                return cachedJniClassHandle;
             IntPtr local;
             fixed (byte* name = Utf8 (classname))
                 local = ((delegate* unmanaged<IntPtr, byte*, IntPtr>) Function (6)) (Env, name);
             CheckException ();
+            return local;
+        }
+
+        public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle)
+        {
+            if (cachedJniClassHandle != IntPtr.Zero)
+                return cachedJniClassHandle;
+            IntPtr local = FindClass (classname);
             cachedJniClassHandle = NewGlobalRef (local);
             DeleteLocalRef (local);
             return cachedJniClassHandle;
@@ -242,10 +248,12 @@ namespace Android.Runtime
             RegisterAttribute register = null;
             for (; register == null; type = type.BaseType)
                 register = (RegisterAttribute) Attribute.GetCustomAttribute (type, typeof (RegisterAttribute), false);
-            IntPtr jclass = IntPtr.Zero;
-            IntPtr instance = StartCreateInstance (FindClass (register.Name, ref jclass), IntPtr.Zero);
-            DeleteGlobalRef (jclass);
-            return instance;
+            IntPtr jclass = FindClass (register.Name);
+            try {
+                return StartCreateInstance (jclass, IntPtr.Zero);
+            } finally {
+                DeleteLocalRef (jclass);
+            }
         }
 
         public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId)
@@ -306,11 +314,6 @@ namespace Android.Runtime
         internal static IntPtr NewGlobalRef (IntPtr jobject)
         {
             return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Function (21)) (Env, jobject);
-        }
-
-        internal static void DeleteGlobalRef (IntPtr jobject)
-        {
-            ((delegate* unmanaged<IntPtr, IntPtr, void>) Function (22)) (Env, jobject);
         }
 
         public static void DeleteLocalRef (IntPtr jobject)

@@ -404,12 +404,10 @@ namespace Com.Amplitude.Api
             try {
                 JValue* __args = stackalloc JValue [1];
                 __args [0] = new JValue (native_p0);
-                global::Com.Amplitude.Api.Revenue __ret;
                 if (GetType () == ThresholdType)
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallObjectMethod  (Handle, id_setProductId_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallObjectMethod  (Handle, id_setProductId_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
                 else
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProductId", "(Ljava/lang/String;)Lcom/amplitude/api/Revenue;"), __args), JniHandleOwnership.TransferLocalRef);
-                return __ret;
+                    return global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProductId", "(Ljava/lang/String;)Lcom/amplitude/api/Revenue;"), __args), JniHandleOwnership.TransferLocalRef);
             } finally {
                 // NewString made a local reference. Deleting it in finally frees the slot even
                 // when the Java call throws, since repeated calls on one thread would otherwise
@@ -488,12 +486,10 @@ namespace Com.Amplitude.Api
                 JValue* __args = stackalloc JValue [2];
                 __args [0] = new JValue (native_p0);
                 __args [1] = new JValue (native_p1);
-                global::Com.Amplitude.Api.Revenue __ret;
                 if (GetType () == ThresholdType)
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallObjectMethod  (Handle, id_setReceipt_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallObjectMethod  (Handle, id_setReceipt_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
                 else
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReceipt", "(Ljava/lang/String;Ljava/lang/String;)Lcom/amplitude/api/Revenue;"), __args), JniHandleOwnership.TransferLocalRef);
-                return __ret;
+                    return global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReceipt", "(Ljava/lang/String;Ljava/lang/String;)Lcom/amplitude/api/Revenue;"), __args), JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Both strings were created before the try, so both local references are deleted
                 // here whichever path leaves the call.
@@ -571,12 +567,10 @@ namespace Com.Amplitude.Api
             try {
                 JValue* __args = stackalloc JValue [1];
                 __args [0] = new JValue (native_p0);
-                global::Com.Amplitude.Api.Revenue __ret;
                 if (GetType () == ThresholdType)
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallObjectMethod  (Handle, id_setRevenueType_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallObjectMethod  (Handle, id_setRevenueType_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
                 else
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRevenueType", "(Ljava/lang/String;)Lcom/amplitude/api/Revenue;"), __args), JniHandleOwnership.TransferLocalRef);
-                return __ret;
+                    return global::Java.Lang.Object.GetObject<global::Com.Amplitude.Api.Revenue> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRevenueType", "(Ljava/lang/String;)Lcom/amplitude/api/Revenue;"), __args), JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Frees the local reference from NewString on every exit, including a thrown Java
                 // exception.
